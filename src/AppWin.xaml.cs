@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.IO;
+using System.Net.Http;
 using System.Windows;
 
 namespace ErrorReport
@@ -32,6 +34,13 @@ namespace ErrorReport
         /// </summary>
         private void Button_Send(object sender, System.Windows.RoutedEventArgs e)
         {
+            // Posts the comment and the report to the address that App.config names, then ends
+            // with exit code 0 as Cancel does.
+            String body = this.Comment.Text + Environment.NewLine + this.Report.Text;
+            using (HttpClient client = new HttpClient()) {
+                client.PostAsync(ConfigurationManager.AppSettings["ReportUrl"], new StringContent(body)).Wait();
+            }
+            Environment.Exit(0);
         }
 
         /// <summary>
