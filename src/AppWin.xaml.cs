@@ -21,6 +21,10 @@ namespace ErrorReport
             // Element 0 is the program's own path, so the report file name is the first argument
             // after it.
             String[] args = Environment.GetCommandLineArgs();
+            // Started without a report file, there is no report to show, so the window stays empty.
+            if (args.Length < 2) {
+                return;
+            }
             MessageBox.Show(args[1].ToString());
             using (StreamReader reader = File.OpenText(args[1])) {
                 // Read the stream to a string.
@@ -35,10 +39,17 @@ namespace ErrorReport
         private void Button_Send(object sender, System.Windows.RoutedEventArgs e)
         {
             // Posts the comment and the report to the address that App.config names, then ends
-            // with exit code 0 as Cancel does.
+            // with exit code 0 as Cancel does, once the server has taken them.
             String body = this.Comment.Text + Environment.NewLine + this.Report.Text;
             using (HttpClient client = new HttpClient()) {
-                client.PostAsync(ConfigurationManager.AppSettings["ReportUrl"], new StringContent(body)).Wait();
+                try {
+                    client.PostAsync(ConfigurationManager.AppSettings["ReportUrl"], new StringContent(body)).Result.EnsureSuccessStatusCode();
+                } catch (Exception ex) {
+                    // The server could not be reached or refused the report: the window stays open,
+                    // so the comment is not lost and Send can be tried again.
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
             }
             Environment.Exit(0);
         }
