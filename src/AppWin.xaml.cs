@@ -25,7 +25,7 @@ namespace ErrorReport
             if (args.Length < 2) {
                 return;
             }
-            MessageBox.Show(args[1].ToString());
+            MessageBox.Show(args[1]);
             using (StreamReader reader = File.OpenText(args[1])) {
                 // Read the stream to a string.
                 this.Report.Text = reader.ReadToEnd();
