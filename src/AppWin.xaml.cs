@@ -9,7 +9,7 @@ namespace ErrorReport
     /// <summary>
     /// AppWin
     /// </summary>
-    public partial class AppWin : System.Windows.Window
+    public partial class AppWin : Window
     {
         /// <summary>
         /// AppWin
@@ -36,7 +36,7 @@ namespace ErrorReport
         /// <summary>
         /// Button_Send
         /// </summary>
-        private void Button_Send(object sender, System.Windows.RoutedEventArgs e)
+        private void Button_Send(object sender, RoutedEventArgs e)
         {
             // Posts the comment and the report to the address that App.config names, then ends
             // with exit code 0 as Cancel does, once the server has taken them.
@@ -57,7 +57,7 @@ namespace ErrorReport
         /// <summary>
         /// Button_Cancel
         /// </summary>
-        private void Button_Cancel(object sender, System.Windows.RoutedEventArgs e)
+        private void Button_Cancel(object sender, RoutedEventArgs e)
         {
             // Ends the whole process with exit code 0.
             Environment.Exit(0);
